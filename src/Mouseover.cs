@@ -36,6 +36,6 @@ public class Mouseover : MonoBehaviour
     void OnMouseDown()
     {
         selecionado = true;
-        enviardato.contadorChar = jugador;
+        enviardato.CasillaPersonaje.Casilla = jugador;
     }
 }
