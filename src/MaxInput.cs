@@ -17,7 +17,7 @@ public class MaxInput : MonoBehaviour {
         // shorter again.
         string fieldString = nameInputField.text;
 
-        if (canType)
+        if (canType && fieldString.Length <= 32)
         {
             //obtiene la última cadena escrita
             lastTypedString = fieldString;
