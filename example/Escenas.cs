@@ -263,7 +263,7 @@ public static class Escenas
         MethodInfo metodo = componente.GetType().GetMethod(partes[0], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
         ParameterInfo[] parametros = metodo.GetParameters();
         object[] argumentos = parametros.Select(p => Convert.ChangeType(partes[1], p.ParameterType, CultureInfo.InvariantCulture)).ToArray();
-        Engine.Send(componente, partes[0], argumentos);
+        metodo.Invoke(componente, argumentos);
     }
 
     private static void Ver(string clase)

@@ -76,11 +76,11 @@ namespace UnityEngine
             }
         }
 
-        // Calls a message such as Start, Update or OnMouseDown, public or not, if the behaviour has it.
-        public static void Send(Component component, string message, params object[] arguments)
+        // Calls a message such as Start or Update, public or not, if the behaviour has it.
+        private static void Send(Component component, string message)
         {
             MethodInfo method = component.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            method?.Invoke(component, arguments);
+            method?.Invoke(component, null);
         }
 
         internal static void StartCoroutine(IEnumerator steps)
