@@ -113,7 +113,7 @@ public static class Escenas
 
         ActivarAnimacion animacion = Nuevo<ActivarAnimacion>("ActivarAnimacion");
         animacion.llego = juego;
-        Componente<Animator>(animacion, "m_Animator");
+        animacion.gameObject.AddComponent<Animator>();
 
         for (int i = 0; i < 2; i++)
         {

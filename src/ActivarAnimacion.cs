@@ -11,7 +11,7 @@ public class ActivarAnimacion : MonoBehaviour
 
     void Start()
     {
-        m_Animator.GetComponent<Animator>();
+        m_Animator = GetComponent<Animator>();
     }
 
     void Update()

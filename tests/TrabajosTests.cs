@@ -149,7 +149,7 @@ public class TrabajosTests : Partida
     public void Siguiente_camina_a_la_parada_y_abre_su_pregunta()
     {
         Jugar();
-        Animator animador = Uno<ActivarAnimacion>().m_Animator;
+        Animator animador = Uno<ActivarAnimacion>().GetComponent<Animator>();
         Ejecutar("GameController Siguiente", "frames 5");
         Assert.True(animador.GetBool("Walk"));
         Ejecutar("frames 20");
