@@ -9,12 +9,14 @@ public class Character1 : MonoBehaviour
     public GameController pasarcasilla;
     public bool Activo;
     public bool Inactivar;
+    private bool encima;
 
     /// <summary>
     /// Hover shows the highlight and the character preview. Exit hides both.
     /// </summary>
     public void OnMouseOver()
     {
+        encima = true;
         Encima.SetActive(true);
         Afuera.SetActive(false);
         Personaje.SetActive(true);
@@ -22,6 +24,7 @@ public class Character1 : MonoBehaviour
     }
     public void OnMouseExit()
     {
+        encima = false;
         Encima.SetActive(false);
         Afuera.SetActive(true);
         Personaje.SetActive(false);
@@ -29,7 +32,7 @@ public class Character1 : MonoBehaviour
     }
     /// <summary>
     /// Update reapplies Encima and Afuera from Activo every frame, so the selected character stays
-    /// highlighted after the pointer leaves.
+    /// highlighted after the pointer leaves. A hovered one keeps the hover's highlight.
     /// </summary>
     void Update()
     {
@@ -38,7 +41,7 @@ public class Character1 : MonoBehaviour
             Encima.SetActive(true);
             Afuera.SetActive(false);
         }
-        if (Activo == false)
+        if (Activo == false && encima == false)
         {
             Encima.SetActive(false);
             Afuera.SetActive(true);

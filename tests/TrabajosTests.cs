@@ -134,7 +134,7 @@ public class TrabajosTests : Partida
     {
         Jugar();
         Character1 personaje = Uno<Character1>(2);
-        Ejecutar("Character1#2 OnMouseOver");
+        Ejecutar("Character1#2 OnMouseOver", "frames");
         Assert.True(personaje.Encima.activeSelf && personaje.Personaje.activeSelf);
         Ejecutar("Character1#2 OnMouseExit");
         Assert.False(personaje.Encima.activeSelf || personaje.Personaje.activeSelf);
