@@ -405,7 +405,7 @@ public class GameController : MonoBehaviour
             Arbol_10.SetActive(true);
             salimos = false;
         }
-        if (estoyenlaestacion.estacion == 2)
+        else if (estoyenlaestacion.estacion == 2)
         {
             premiacion.SetActive(true);
             finales = 500;
@@ -449,7 +449,7 @@ public class GameController : MonoBehaviour
             Reespuesta4.SetActive(false);
             salimos = false;
         }
-        if (estoyenlaestacion.estacion == 3)
+        else if (estoyenlaestacion.estacion == 3)
         {
             premiacion.SetActive(true);
             finales = 750;
@@ -495,8 +495,7 @@ public class GameController : MonoBehaviour
         }
         else
         {
-            // This else pairs only with the station 3 check. At any other station, including 1 and
-            // 2, salir ends with jugar true.
+            // Away from stations 1 to 3, salir ends with jugar true.
             jugar = true;
         }
 

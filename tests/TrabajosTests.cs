@@ -200,6 +200,8 @@ public class TrabajosTests : Partida
         Assert.Equal(4, Estrellas(juego.estrella1, juego.estrella2, juego.estrella3, juego.estrella4));
         Assert.False(juego.Arbol_1.activeSelf);
         Assert.True(juego.Arbol_6.activeSelf);
+        Ejecutar("GameController Siguiente", "frames 40");
+        Assert.Equal(8, juego.Turno);
     }
 
     [Fact]
