@@ -276,7 +276,7 @@ public class GameController : MonoBehaviour
 
         // Station 4 is awarded here against a 1000 target, with tiers checked in ascending order
         // so later matches overwrite earlier ones. Example: 900 passes 800 and 880, showing three
-        // stars. Scores 751 to 799 match no tier, so the star objects keep their previous state.
+        // stars. Scores below 800 show one.
         if (estoyenlaestacion.estacion == 4)
         {
             premiacion.SetActive(true);
@@ -285,7 +285,7 @@ public class GameController : MonoBehaviour
             puntuacionPremiacion.text = puntuacion.ToString();
             puntos = puntuacion;
             estoydandopuntaucion = true;
-            if (puntos <= 750)
+            if (puntos < 800)
             {
                 estrella1.SetActive(true);
                 estrella2.SetActive(false);
@@ -413,8 +413,7 @@ public class GameController : MonoBehaviour
             puntuacionPremiacion.text = puntuacion.ToString();
             puntos = puntuacion;
             estoydandopuntaucion = true;
-            // Scores 251 to 349 match no tier here, so the star objects keep their previous state.
-            if (puntos <= 250)
+            if (puntos < 350)
             {
                 estrella1.SetActive(true);
                 estrella2.SetActive(false);
@@ -457,8 +456,7 @@ public class GameController : MonoBehaviour
             puntuacionPremiacion.text = puntuacion.ToString();
             puntos = puntuacion;
             estoydandopuntaucion = true;
-            // Scores 501 to 549 match no tier here, so the star objects keep their previous state.
-            if (puntos <= 500)
+            if (puntos < 550)
             {
                 estrella1.SetActive(true);
                 estrella2.SetActive(false);
