@@ -219,8 +219,8 @@ public class GameController : MonoBehaviour
         }
 
         // Escape calls salir only while jugar is false, that is, while the piece moves or an award
-        // is shown.
-        if (jugar == false)
+        // is shown, and the glossary is closed; with the glossary open, Escape closes only that.
+        if (jugar == false && Glosarioactivo == false)
         {
            if(Input.GetKeyDown(KeyCode.Escape))
             {
@@ -230,7 +230,6 @@ public class GameController : MonoBehaviour
 
         }
 
-        // This check runs after the salir one, so a single Escape press can trigger both.
         if (Glosarioactivo == true)
         {
             if(Input.GetKeyDown(KeyCode.Escape))
@@ -240,18 +239,18 @@ public class GameController : MonoBehaviour
             }
         }
 
-        // mostarModulo is set only at station 4 and is not cleared in this class, so from then on
-        // salir runs every frame.
+        // The station 4 block below sets mostarModulo, so salir runs once on the next frame.
         if (mostarModulo == true)
         {
             salir();
+            mostarModulo = false;
         }
 
 
-        // With an empty field only JugarOff is turned on. JugarOn is not hidden in this branch.
         if (field.text == "")
         {
             ingresanombre = false;
+            JugarOn.SetActive(false);
             JugarOff.SetActive(true);
         }
         else
