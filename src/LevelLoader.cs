@@ -30,8 +30,8 @@ public class LevelLoader : MonoBehaviour
         while (!operation.isDone)
         {
             // AsyncOperation.progress stays at 0.9 until the scene activates, so the bar can pause
-            // near 90%. Dividing by 1 leaves the value unchanged.
-            float progress = Mathf.Clamp01(operation.progress / 1f);
+            // near 90%.
+            float progress = Mathf.Clamp01(operation.progress);
 
             Debug.Log(progress);
             slider.value = progress;
